@@ -181,6 +181,7 @@ namespace Obsalin
 			if (!IsDisposed)
 			{
 				lstLogs.Items.Add(message);
+				lstLogs.TopIndex = lstLogs.Items.Count - 1;
 			}
 		}
 
