@@ -3,7 +3,6 @@
  * and Stop, Start and ResetCount all act on the working form.
  */
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Plugins;
 
 namespace Obsalin
@@ -19,15 +18,14 @@ namespace Obsalin
 		public AppPlugin(Account account, object frmMenu)
 		{
 			Account = account;
-			FrmPlugin = new FrmAvBy(account, (dynamic)frmMenu);
-			FrmTemplate = new FrmTemplate(account, (dynamic)frmMenu, FrmPlugin);
+			FrmPlugin = new FrmAvBy(account, frmMenu);
+			FrmTemplate = new FrmTemplate(account, frmMenu, FrmPlugin);
 		}
 
 		public string Name()
 		{
-			string text = Account.Code;
 			// The name is the account code, a separator from SERT, then the account id.
-			return text + global::Module1.SERT("蒴", 1350599833) + Account.Id;
+			return Account.Code + global::Module1.SERT("蒴", 1350599833) + Account.Id;
 		}
 
 		public FrmTemplate PluginForm()
@@ -37,7 +35,7 @@ namespace Obsalin
 
 		public void Stop()
 		{
-			((Form)FrmPlugin).Close();
+			FrmPlugin.Close();
 		}
 
 		public void ResetCount()
