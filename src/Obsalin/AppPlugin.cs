@@ -25,7 +25,7 @@ namespace Obsalin
 		public string Name()
 		{
 			// The name is the account code, a separator from SERT, then the account id.
-			return Account.Code + global::Module1.SERT("蒴", 1350599833) + Account.Id;
+			return Account.Code + Module1.SERT("蒴", 1350599833) + Account.Id;
 		}
 
 		public FrmTemplate PluginForm()

@@ -175,8 +175,8 @@ namespace Obsalin
 		{
 			Username = "";
 			Password = "";
-			PhoneFormat = global::Module1.SERT("", 292508841);
-			FilterPhoneInitial = global::Module1.SERT("슽", 1445511813);
+			PhoneFormat = Module1.SERT("", 292508841);
+			FilterPhoneInitial = Module1.SERT("슽", 1445511813);
 			IsSaveOnlyHasPhone = false;
 			IntervalListMin = 1;
 			IntervalListMax = 5;
