@@ -1,5 +1,5 @@
 /*
- * Returns the string with each character XOR-ed against n, but only when called from this same
+ * Returns the string with each character XOR-ed against key, but only when called from this same
  * assembly; other callers get null.
  */
 using System.Reflection;
@@ -7,16 +7,15 @@ using System.Text;
 
 internal class Module1
 {
-	public static string SERT(string e, int n)
+	public static string SERT(string text, int key)
 	{
 		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
 		{
-			string text = e;
 			StringBuilder stringBuilder = new StringBuilder();
-			for (int num = 0; num < text.Length; num++)
+			for (int index = 0; index < text.Length; index++)
 			{
-				char c = text[num];
-				stringBuilder.Append((char)(c ^ n));
+				char c = text[index];
+				stringBuilder.Append((char)(c ^ key));
 			}
 			return stringBuilder.ToString();
 		}
